@@ -1,0 +1,48 @@
+using UnityEngine;
+
+[System.Serializable]
+public class EnemyBuilt : MonoBehaviour {
+	public int PlayerDamge = 25;
+	public GameObject explosion = null;
+	public int scoreValue = 0;
+	private GameController gameController = null;
+	public PlayerHealth playerHealth = null;
+	public EnemyBuilt() {
+	}
+	public virtual void Start () {
+		GameObject gameControllerObject = GameObject.FindWithTag("GameController") as GameObject;
+		if (gameControllerObject != null) {
+			gameController = gameControllerObject.GetComponent(typeof(GameController)) as GameController;
+		}
+		if (gameController == null) {
+			Debug.Log("Cannot find \'GameController\' script");
+		}
+		GameObject playerHealthObject = GameObject.FindWithTag("Player") as GameObject;
+		if (playerHealthObject != null) {
+			playerHealth = playerHealthObject.GetComponent(typeof(PlayerHealth)) as PlayerHealth;
+		}
+		if (playerHealth == null) {
+			Debug.Log("Cannot find \'playerHealth\' script");
+		}
+	}
+	public virtual void OnTriggerEnter (Collider col) {
+		// Only the limit collider is passed through; any other contact, including other enemies,
+		// removes this shot.
+		if (col.tag == "Limeted") {
+		} else {
+			Instantiate(explosion, transform.position, transform.rotation);
+			if (col.tag == "Player") {
+				playerHealth.PlayerHealthB(PlayerDamge);
+			}
+			if (col.tag == "Bolt") {
+				Destroy(col.gameObject);
+			}
+			// Score is added on any non-limit contact, including hitting the player.
+			gameController.AddScore(scoreValue);
+			// The shot is removed after one contact, so it never damages twice.
+			Destroy(gameObject);
+		}
+	}
+	public virtual void Main () {
+	}
+}

@@ -331,9 +331,14 @@ namespace UnityEngine {
 					routines.Remove(r);
 				}
 			}
+			// A tap gets a pass of its own, as an input event does; the repaint pass follows.
+			if (GUI.tap != null) {
+				GUI.buttons.Clear();
+				Send("OnGUI");
+				GUI.tap = null;
+			}
 			GUI.buttons.Clear();
 			Send("OnGUI");
-			GUI.tap = null;
 			foreach (var d in doomed.Where(d => d.at <= clock + 1e-6).ToList()) {
 				doomed.Remove(d);
 				foreach (GameObject o in Tree(d.obj)) {
@@ -373,6 +378,7 @@ namespace UnityEngine {
 			routines.Clear();
 			doomed.Clear();
 			touching.Clear();
+			GUI.buttons.Clear();
 			level = index;
 			scenes[index].build();
 		}

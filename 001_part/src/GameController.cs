@@ -111,9 +111,9 @@ public class GameController : MonoBehaviour {
 		}
 		if (EnemyCount <= 0 && !gameOver) {
 			// The boss comes at least five seconds after the last enemy spawns; many pending
-			// coroutines may reach this point.
+			// coroutines may reach this point, and none spawns once the game has ended meanwhile.
 			yield return new WaitForSeconds(5);
-			if (SpawnTime > 0) {
+			if (SpawnTime > 0 || StopSpawNow) {
 			} else {
 				// Each boss spawn consumes one BossQunt and resets the spawn timer, spacing bosses
 				// by SpawnWait.

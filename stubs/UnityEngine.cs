@@ -327,7 +327,7 @@ namespace UnityEngine {
 			}
 			Send("Update");
 			foreach (Routine r in routines.ToList()) {
-				if (r.owner.gameObject.activeInHierarchy && !r.owner.gameObject.destroyed && clock >= r.at - 1e-6 && !Advance(r)) {
+				if (r.owner.gameObject.activeInHierarchy && clock >= r.at - 1e-6 && !Advance(r)) {
 					routines.Remove(r);
 				}
 			}
@@ -399,7 +399,7 @@ namespace UnityEngine {
 				Call(fresh, "Start");
 			}
 			foreach (MonoBehaviour m in Live<MonoBehaviour>().ToList()) {
-				if (m.started && m.gameObject.activeInHierarchy && !m.gameObject.destroyed) {
+				if (m.started && m.gameObject.activeInHierarchy) {
 					Call(m, message, args);
 				}
 			}

@@ -17,6 +17,7 @@ namespace UnityEngine {
 			this.x = x;
 			this.y = y;
 		}
+		public override string ToString() { return string.Format("({0:0.##}, {1:0.##})", x, y); }
 	}
 
 	public struct Vector3 {
@@ -356,7 +357,10 @@ namespace UnityEngine {
 			s.AppendLine("buttons: " + string.Join(", ", GUI.buttons.Select(b => b.name)));
 			foreach (GameObject o in objects.Where(o => o.activeInHierarchy)) {
 				GUIText text = o.guiText;
-				s.AppendLine(string.Format("  {0} [{1}] {2}{3}", o.name, o.tag, o.transform.position, text == null ? "" : " \"" + text.text + "\""));
+				Renderer renderer = o.GetComponent<Renderer>();
+				AudioSource audio = o.GetComponent<AudioSource>();
+				s.AppendLine(string.Format("  {0} [{1}] {2}{3}{4}{5}", o.name, o.tag, o.transform.position, text == null ? "" : " \"" + text.text + "\"",
+					renderer == null ? "" : " offset " + renderer.material.mainTextureOffset, audio == null ? "" : " played " + audio.plays));
 			}
 			return s.ToString();
 		}

@@ -80,13 +80,13 @@ public class MenuTests : Play {
 	}
 
 	[Fact]
-	public void StandAloneLevelSelectionLoadsTheFirstLevel() {
+	public void StandAloneLevelSelectionLoadsTheChosenLevelAndBackTheMenu() {
 		Start("LevelSlection", ("LevelStoredg", 1));
 		Assert.Equal(new[] { "Level1", "Level2", "BackBut" }, Buttons);
 		Run("tap Level2");
-		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(2, Application.loadedLevel);
 		Start("LevelSlection");
 		Run("tap BackBut");
-		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(0, Application.loadedLevel);
 	}
 }

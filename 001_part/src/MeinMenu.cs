@@ -10,7 +10,7 @@ public class MeinMenu : MonoBehaviour
 	public Texture exit;
 	public Texture BackBut;
 	
-	GUIStyle style;
+	public GUIStyle style;
 	
 	public bool StartMenu = true;
 	public bool OptionMenu;

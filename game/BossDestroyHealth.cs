@@ -19,16 +19,16 @@ public class BossDestroyHealth : MonoBehaviour {
 		}
 	}
 	public virtual void Start () {
-		GameObject gameControllerObject = GameObject.FindWithTag("GameController") as GameObject;
+		GameObject gameControllerObject = GameObject.FindWithTag("GameController");
 		if (gameControllerObject != null) {
-			gameController = gameControllerObject.GetComponent(typeof(GameController)) as GameController;
+			gameController = gameControllerObject.GetComponent<GameController>();
 		}
 		if (gameController == null) {
 			Debug.Log("Cannot find \'GameController\' script");
 		}
-		GameObject playerHealthObject = GameObject.FindWithTag("Player") as GameObject;
+		GameObject playerHealthObject = GameObject.FindWithTag("Player");
 		if (playerHealthObject != null) {
-			playerHealth = playerHealthObject.GetComponent(typeof(PlayerHealth)) as PlayerHealth;
+			playerHealth = playerHealthObject.GetComponent<PlayerHealth>();
 		}
 		if (playerHealth == null) {
 			Debug.Log("Cannot find \'playerHealth\' script");

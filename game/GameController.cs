@@ -35,7 +35,7 @@ public class GameController : MonoBehaviour {
 	}
 	public virtual void Start () {
 		StartCoroutine(LevelNameShow());
-		menuPause = GameObject.Find("Game Controller").GetComponent("MenuPause") as MenuPause;
+		menuPause = GameObject.Find("Game Controller").GetComponent<MenuPause>();
 		scoreText = GameObject.Find("ScoreText");
 		gameOverText = GameObject.Find("GameOver");
 		levelCompleted = GameObject.Find("LevelCompleted");

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Boo.Lang;
 
 [System.Serializable]
 public class GameController : MonoBehaviour {
@@ -55,7 +54,7 @@ public class GameController : MonoBehaviour {
 		StartCoroutine(SpawnEnemys());
 	}
 	public virtual void UpdateScore () {
-		scoreText.guiText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(": ", score);
+		scoreText.guiText.text = ": " + score;
 		// Every score change is written straight to saved preferences.
 		PlayerPrefs.SetInt("MyGold", score);
 	}

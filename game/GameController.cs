@@ -86,21 +86,19 @@ public class GameController : MonoBehaviour {
 		menuPause.PauseFunc(true);
 		StopSpawNow = true;
 	}
-	public virtual System.Collections.IEnumerator SpawnEnemys () {
+	public virtual IEnumerator SpawnEnemys () {
 		if (!StopSpawNow) {
 			// An enemy type is picked every frame even when nothing spawns; an empty EnemyObject
 			// array makes the index fail.
-			int n = Random.Range(0, this.EnemyObject.Length);
-			GameObject EnemyObject = this.EnemyObject[n];
+			GameObject enemy = EnemyObject[Random.Range(0, EnemyObject.Length)];
 			SpawnTime = SpawnTime - Time.deltaTime;
 			if (SpawnTime > 0) {
 			} else {
 				if (EnemyCount > 0) {
 					// Spawn x is random within plus or minus spawnValues.x; y and z are fixed,
 					// e.g. x 6 gives -6 to 6.
-					Vector3 v = new Vector3(Random.Range(-spawnValues.x, spawnValues.x), spawnValues.y, spawnValues.z);
-					Quaternion iq = Quaternion.identity;
-					Instantiate(EnemyObject, v, iq);
+					Vector3 spawnPosition = new Vector3(Random.Range(-spawnValues.x, spawnValues.x), spawnValues.y, spawnValues.z);
+					Instantiate(enemy, spawnPosition, Quaternion.identity);
 					// After each spawn the timer resets, so enemies come SpawnWait seconds apart
 					// until EnemyCount runs out.
 					SpawnTime = SpawnWait;
@@ -129,7 +127,7 @@ public class GameController : MonoBehaviour {
 			PlayerWinFun();
 		}
 	}
-	public virtual System.Collections.IEnumerator LevelNameShow () {
+	public virtual IEnumerator LevelNameShow () {
 		yield return new WaitForSeconds(3);
 		Destroy(LevelNameText);
 	}

@@ -119,18 +119,16 @@ public class MeinMenu : MonoBehaviour
 		// here keeps the Left and Right buttons from moving past the first or last ship.
 		if(PlayerShip.position.x >= 60)
 		{
-			int RightSencor = 60;
 			Vector3 PlayerLastPos = PlayerShip.position;
-			PlayerLastPos.x = RightSencor;
+			PlayerLastPos.x = 60;
 			PlayerShip.position = PlayerLastPos;
 		
 		}
 		
 		if(PlayerShip.position.x <= -60)
 		{
-			int LeftSencor = -60;
 			Vector3 PlayerLastPos = PlayerShip.position;
-			PlayerLastPos.x = LeftSencor;
+			PlayerLastPos.x = -60;
 			PlayerShip.position = PlayerLastPos;
 		
 		
@@ -419,9 +417,8 @@ public class MeinMenu : MonoBehaviour
 			
 				// Left moves the ship row by +20, toward ship slot 60. Update clamps the result at
 				// 60 on its next run.
-				float LastPosX = PlayerShip.position.x + 20;
 				Vector3 MyPos = PlayerShip.position;
-				MyPos.x = LastPosX;
+				MyPos.x += 20;
 				PlayerShip.position = MyPos;
 				
 				// The whole-number x is saved so that Start can restore the same ship position
@@ -435,9 +432,8 @@ public class MeinMenu : MonoBehaviour
 			{
 			
 				// Right moves the row by -20, toward ship slot -60.
-				float MyPosNow = PlayerShip.position.x - 20;
 				Vector3 MyPosNowVector = PlayerShip.position;
-				MyPosNowVector.x = MyPosNow;
+				MyPosNowVector.x -= 20;
 				PlayerShip.position = MyPosNowVector;	
 				
 				PlayerPrefs.SetInt("LastSee",((int)PlayerShip.position.x));

@@ -9,13 +9,13 @@ public class NewBehaviourScript : MonoBehaviour {
 	public virtual void Start () {
 	}
 	public virtual void Update () {
-		float n = speed * Time.deltaTime;
+		float distance = speed * Time.deltaTime;
 		float v = Input.GetAxis("Vertical");
 		float h = Input.GetAxis("Horizontal");
 		// Speed is scaled by frame time, so movement is per second: speed 10 with a full axis
 		// moves 10 units a second.
-		transform.Translate(Vector3.forward * v * n);
-		transform.Translate(Vector3.right * h * n);
+		transform.Translate(Vector3.forward * v * distance);
+		transform.Translate(Vector3.right * h * distance);
 	}
 	public virtual void Main () {
 	}

@@ -11,8 +11,8 @@ public class ScrolingTextuer : MonoBehaviour
 
         // The offset grows with total game time, so the texture wraps and the scroll repeats
         // forever.
-        float Y = Time.time * scrollSpeed;
-        float z = Time.time * scrollSpeed2;
-        GetComponent<Renderer>().material.mainTextureOffset = new Vector2(z, -Y);
+        float y = Time.time * scrollSpeed;
+        float x = Time.time * scrollSpeed2;
+        GetComponent<Renderer>().material.mainTextureOffset = new Vector2(x, -y);
     }
 }

@@ -9,8 +9,6 @@ public class BossDestroyHealth : MonoBehaviour {
 	private GameController gameController = null;
 	public PlayerHealth playerHealth = null;
 	public int EnemyHealth = 10;
-	public BossDestroyHealth() {
-	}
 	public virtual void Update () {
 		// Win is reported from Update, one frame after health reaches zero or below.
 		if (EnemyHealth <= 0) {
@@ -55,7 +53,5 @@ public class BossDestroyHealth : MonoBehaviour {
 			// 10.
 			EnemyHealth -= PlayerDamgeME;
 		}
-	}
-	public virtual void Main () {
 	}
 }

@@ -15,8 +15,6 @@ public class DestroyByBolt : MonoBehaviour {
 	private GameController gameController = null;
 	public PlayerHealth playerHealth = null;
 	public int EnemyHealth = 10;
-	public DestroyByBolt() {
-	}
 	public virtual void Update () {
 		// Removal waits until Update sees health at or below zero, so overkill leaves negative
 		// health harmlessly.
@@ -95,7 +93,5 @@ public class DestroyByBolt : MonoBehaviour {
 			Instantiate(explosion, transform.position, transform.rotation);
 			EnemyHealth -= PlayerDamgeME6;
 		}
-	}
-	public virtual void Main () {
 	}
 }

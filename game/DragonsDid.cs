@@ -9,8 +9,6 @@ public class DragonsDid : MonoBehaviour {
 	private GameController gameController = null;
 	public PlayerHealth playerHealth = null;
 	public int EnemyHealth = 10;
-	public DragonsDid() {
-	}
 	public virtual void Update () {
 		if (EnemyHealth <= 0) {
 			// Reaching zero health ends the whole game instead of a single level.
@@ -48,7 +46,5 @@ public class DragonsDid : MonoBehaviour {
 			gameController.AddScore(scoreValue);
 			EnemyHealth -= PlayerDamgeME;
 		}
-	}
-	public virtual void Main () {
 	}
 }

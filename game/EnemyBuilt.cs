@@ -7,8 +7,6 @@ public class EnemyBuilt : MonoBehaviour {
 	public int scoreValue = 0;
 	private GameController gameController = null;
 	public PlayerHealth playerHealth = null;
-	public EnemyBuilt() {
-	}
 	public virtual void Start () {
 		GameObject gameControllerObject = GameObject.FindWithTag("GameController");
 		if (gameControllerObject != null) {
@@ -42,7 +40,5 @@ public class EnemyBuilt : MonoBehaviour {
 			// The shot is removed after one contact, so it never damages twice.
 			Destroy(gameObject);
 		}
-	}
-	public virtual void Main () {
 	}
 }

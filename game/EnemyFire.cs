@@ -3,11 +3,8 @@ using UnityEngine;
 [System.Serializable]
 public class EnemyFire : MonoBehaviour {
 	public GameObject EnemyBuilt = null;
-	public float secondBetween = 0;
+	public float secondBetween = 2;
 	public float trackTimer = 0;
-	public EnemyFire() {
-		secondBetween = 2;
-	}
 	public virtual void Update () {
 		// The timer starts at 0, so the first shot fires on the first frame, then one every
 		// secondBetween seconds (2 by default).
@@ -17,7 +14,5 @@ public class EnemyFire : MonoBehaviour {
 			Instantiate(EnemyBuilt, transform.position, transform.rotation);
 			trackTimer = secondBetween;
 		}
-	}
-	public virtual void Main () {
 	}
 }

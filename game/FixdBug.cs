@@ -1,16 +1,12 @@
 using UnityEngine;
 
+/// <summary>
+/// Holds no behaviour; all methods are empty.
+/// </summary>
 [System.Serializable]
 public class FixdBug : MonoBehaviour {
-	/// <summary>
-	/// Holds no behaviour; all methods are empty.
-	/// </summary>
-	public FixdBug() {
-	}
 	public virtual void Start () {
 	}
 	public virtual void Update () {
-	}
-	public virtual void Main () {
 	}
 }

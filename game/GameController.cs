@@ -28,10 +28,6 @@ public class GameController : MonoBehaviour {
 	public bool PlayerWin = false;
 	public bool GameComplited = false;
 	public string LevelToLoade = null;
-	public GameController() {
-		EnemyCount = 2;
-		waveQunt = 2;
-	}
 	public virtual void Start () {
 		StartCoroutine(LevelNameShow());
 		menuPause = GameObject.Find("Game Controller").GetComponent<MenuPause>();
@@ -161,7 +157,5 @@ public class GameController : MonoBehaviour {
 			}
 			levelCompleted.guiText.text = "Congratulations..";
 		}
-	}
-	public virtual void Main () {
 	}
 }

@@ -2,10 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public class NewBehaviourScript : MonoBehaviour {
-	public int speed;
-	public NewBehaviourScript() {
-		speed = 10;
-	}
+	public int speed = 10;
 	public virtual void Start () {
 	}
 	public virtual void Update () {
@@ -16,7 +13,5 @@ public class NewBehaviourScript : MonoBehaviour {
 		// moves 10 units a second.
 		transform.Translate(Vector3.forward * v * distance);
 		transform.Translate(Vector3.right * h * distance);
-	}
-	public virtual void Main () {
 	}
 }

@@ -37,8 +37,7 @@ public class BossDestroyHealth : MonoBehaviour {
 	/// adds score.
 	/// </summary>
 	public virtual void OnTriggerEnter (Collider col) {
-		if (col.tag == "Limeted" || col.tag == "Enemy" || col.tag == "Boss") {
-		} else {
+		if (col.tag != "Limeted" && col.tag != "Enemy" && col.tag != "Boss") {
 			Instantiate(explosion, transform.position, transform.rotation);
 			if (col.tag == "Player") {
 				// PlayerDamge defaults to 0, so touching the boss hurts the player nothing unless

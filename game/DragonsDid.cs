@@ -34,8 +34,7 @@ public class DragonsDid : MonoBehaviour {
 	}
 	public virtual void OnTriggerEnter (Collider col) {
 		// Same rules as the boss hit handler; only the death action differs.
-		if (col.tag == "Limeted" || col.tag == "Enemy" || col.tag == "Boss") {
-		} else {
+		if (col.tag != "Limeted" && col.tag != "Enemy" && col.tag != "Boss") {
 			Instantiate(explosion, transform.position, transform.rotation);
 			if (col.tag == "Player") {
 				playerHealth.PlayerHealthB(PlayerDamge);

@@ -26,8 +26,7 @@ public class EnemyBuilt : MonoBehaviour {
 	public virtual void OnTriggerEnter (Collider col) {
 		// Only the limit collider is passed through; any other contact, including other enemies,
 		// removes this shot.
-		if (col.tag == "Limeted") {
-		} else {
+		if (col.tag != "Limeted") {
 			Instantiate(explosion, transform.position, transform.rotation);
 			if (col.tag == "Player") {
 				playerHealth.PlayerHealthB(PlayerDamge);

@@ -9,8 +9,7 @@ public class EnemyFire : MonoBehaviour {
 		// The timer starts at 0, so the first shot fires on the first frame, then one every
 		// secondBetween seconds (2 by default).
 		trackTimer -= Time.deltaTime;
-		if (trackTimer > 0) {
-		} else {
+		if (trackTimer <= 0) {
 			Instantiate(EnemyBuilt, transform.position, transform.rotation);
 			trackTimer = secondBetween;
 		}

@@ -88,8 +88,7 @@ public class GameController : MonoBehaviour {
 			// array makes the index fail.
 			GameObject enemy = EnemyObject[Random.Range(0, EnemyObject.Length)];
 			SpawnTime = SpawnTime - Time.deltaTime;
-			if (SpawnTime > 0) {
-			} else {
+			if (SpawnTime <= 0) {
 				if (EnemyCount > 0) {
 					// Spawn x is random within plus or minus spawnValues.x; y and z are fixed,
 					// e.g. x 6 gives -6 to 6.
@@ -106,8 +105,7 @@ public class GameController : MonoBehaviour {
 			// The boss comes at least five seconds after the last enemy spawns; many pending
 			// coroutines may reach this point, and none spawns once the game has ended meanwhile.
 			yield return new WaitForSeconds(5);
-			if (SpawnTime > 0 || StopSpawNow) {
-			} else {
+			if (SpawnTime <= 0 && !StopSpawNow) {
 				// Each boss spawn consumes one BossQunt and resets the spawn timer, spacing bosses
 				// by SpawnWait.
 				if (BossQunt > 0) {

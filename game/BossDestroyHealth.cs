@@ -22,14 +22,14 @@ public class BossDestroyHealth : MonoBehaviour {
 			gameController = gameControllerObject.GetComponent<GameController>();
 		}
 		if (gameController == null) {
-			Debug.Log("Cannot find \'GameController\' script");
+			Debug.Log("Cannot find 'GameController' script");
 		}
 		GameObject playerHealthObject = GameObject.FindWithTag("Player");
 		if (playerHealthObject != null) {
 			playerHealth = playerHealthObject.GetComponent<PlayerHealth>();
 		}
 		if (playerHealth == null) {
-			Debug.Log("Cannot find \'playerHealth\' script");
+			Debug.Log("Cannot find 'playerHealth' script");
 		}
 	}
 	/// <summary>

@@ -28,14 +28,14 @@ public class DestroyByBolt : MonoBehaviour {
 			gameController = gameControllerObject.GetComponent<GameController>();
 		}
 		if (gameController == null) {
-			Debug.Log("Cannot find \'GameController\' script");
+			Debug.Log("Cannot find 'GameController' script");
 		}
 		GameObject playerHealthObject = GameObject.FindWithTag("Player");
 		if (playerHealthObject != null) {
 			playerHealth = playerHealthObject.GetComponent<PlayerHealth>();
 		}
 		if (playerHealth == null) {
-			Debug.Log("Cannot find \'playerHealth\' script");
+			Debug.Log("Cannot find 'playerHealth' script");
 		}
 	}
 	/// <summary>

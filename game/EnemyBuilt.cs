@@ -13,14 +13,14 @@ public class EnemyBuilt : MonoBehaviour {
 			gameController = gameControllerObject.GetComponent<GameController>();
 		}
 		if (gameController == null) {
-			Debug.Log("Cannot find \'GameController\' script");
+			Debug.Log("Cannot find 'GameController' script");
 		}
 		GameObject playerHealthObject = GameObject.FindWithTag("Player");
 		if (playerHealthObject != null) {
 			playerHealth = playerHealthObject.GetComponent<PlayerHealth>();
 		}
 		if (playerHealth == null) {
-			Debug.Log("Cannot find \'playerHealth\' script");
+			Debug.Log("Cannot find 'playerHealth' script");
 		}
 	}
 	public virtual void OnTriggerEnter (Collider col) {
